@@ -213,6 +213,11 @@ namespace _8BitDotRush
 		        /// </summary>
 		        Random random = new Random();
 
+        /// <summary>
+        /// Last frame's keys: a key counts as pressed when it is down now and was up then.
+        /// </summary>
+        KeyboardState oldKeyboardState;
+
         public Game1()
         {
             graphics = new GraphicsDeviceManager(this);
@@ -290,6 +295,212 @@ namespace _8BitDotRush
             // MasterVolume scales every SoundEffect played afterwards, including the looping music
             // instances, to 30 percent; the range is 0.0 to 1.0.
             SoundEffect.MasterVolume = 0.3f;
+        }
+
+        /// <summary>
+        /// One frame: the screens between stages while GameRunning is 0, the stage in play while
+        /// it is 1.
+        /// </summary>
+        protected override void Update(GameTime gameTime)
+        {
+            KeyboardState keys = Keyboard.GetState();
+            if (Pressed(keys, Keys.Escape)) Exit();
+
+            if (GameRunning == 0)
+            {
+                if (Level == 0) LevelSystem(gameTime);
+                ColorValue = Math.Min(ColorValue + 5, 255);
+                if (Pressed(keys, Keys.Enter))
+                {
+                    // The world map sends the hero to the first room whose map piece is missing;
+                    // any other screen goes on to the next stage that LevelSystem sets up.
+                    int[] stages = { 10, 20, 30, 40, 50, 60, 120, 130, 200, 210, 220, 230, 240, 250, 260, 310 };
+                    int next = Level != 181 ? Array.Find(stages, stage => stage > Level)
+                        : karte1status == 0 ? 200 : karte2status == 0 ? 220 : karte3status == 0 ? 240 : 260;
+                    if (next > 0)
+                    {
+                        EnemyWave1Positions.Clear(); EnemyWave1Energy.Clear(); EnemyWave1Dir.Clear();
+                        DustSplatterPositions.Clear(); DustSplatterCounter.Clear();
+                        if (HP < 1) HP = 16;
+                        Level = next;
+                        LevelSystem(gameTime);
+                    }
+                }
+            }
+            else
+            {
+                if (introducewait > 0) introducewait--;
+                if (oldfahtanimation > 0) oldfahtanimation--;
+                if (powerupanimation > 0) powerupanimation--;
+                if (Schadenanimation > 0) Schadenanimation--;
+                if (Hitanimation > 0) Hitanimation--;
+                if (Bossinvinciblity > 0) Bossinvinciblity--;
+                if (mounted > 0) mounted--;
+                if (ronantime > 0) ronantime--;
+                for (int i = DustSplatterCounter.Count - 1; i >= 0; i--)
+                {
+                    if (DustSplatterCounter[i] > 0) DustSplatterCounter[i]--;
+                    if (DustSplatterCounter[i] == 0)
+                    {
+                        DustSplatterCounter.RemoveAt(i);
+                        DustSplatterPositions.RemoveAt(i);
+                    }
+                }
+
+                if (Attack != 1)
+                {
+                    HeroMoveSpeed = keys.IsKeyDown(Keys.LeftShift) && laufenergy > 0 ? 5 : 3;
+                    Vector2 move = Vector2.Zero;
+                    if (keys.IsKeyDown(Keys.Up)) { move.Y = -1; HeroDir = 2; }
+                    if (keys.IsKeyDown(Keys.Down)) { move.Y = 1; HeroDir = 3; }
+                    if (keys.IsKeyDown(Keys.Left)) { move.X = -1; HeroDir = 1; }
+                    if (keys.IsKeyDown(Keys.Right)) { move.X = 1; HeroDir = 0; }
+                    if (move != Vector2.Zero)
+                    {
+                        HeroDiagonale = move.X == 0 ? 0 : move.Y > 0 ? 1 : move.Y < 0 ? 2 : 0;
+                        HeroPosition += move * HeroMoveSpeed;
+                        HeroPosition.X = MathHelper.Clamp(HeroPosition.X, 0, 1280 - HeroTexture.Width);
+                        HeroPosition.Y = MathHelper.Clamp(HeroPosition.Y, 0, 720 - HeroTexture.Height);
+                        Animation(gameTime);
+                    }
+                    else StandAnimation(gameTime);
+                    feetsmokePosition = new Vector2(HeroPosition.X, HeroPosition.Y + HeroTexture.Height - feetsmokeTexture.Height);
+                }
+
+                if (Pressed(keys, Keys.R) && kings > 0 && ronantime == 0 && mounted == 0)
+                {
+                    kings--;
+                    ronantime = 600;
+                    transform.Play();
+                }
+                if (Pressed(keys, Keys.P) && poweruptimer >= 30 && mounted == 0 && ronantime == 0)
+                {
+                    OldfahrtSystem(gameTime);
+                    oldfahtanimation = 150;
+                    powerupanimation = 150;
+                    if (powerup == 0) { HP = 16; heal.Play(); }
+                    if (powerup == 1) { laufenergy = 16; thunder.Play(); }
+                    if (powerup == 2) { mounted = 600; transform.Play(); }
+                    if (powerup == 3) SwordUpgradeSystem(gameTime);
+                    if (powerup > 3)
+                    {
+                        for (int i = EnemyWave1Positions.Count - 1; i >= 0; i--) KillEnemy(i, gameTime);
+                        new[] { siactroton, stampfen, blob, meteorsound }[powerup - 4].Play();
+                    }
+                    poweruptimer = 0;
+                    powerup = random.Next(8);
+                }
+
+                if (Pressed(keys, Keys.Space) && Attack != 1)
+                {
+                    Attack = 1;
+                    AnimationCounter = 0;
+                    (mounted > 0 ? fire : ronantime > 0 ? bigsword : sword).Play();
+                }
+                if (Attack == 1)
+                {
+                    AnimationCounter++;
+                    // SwordAnimation reads the pixels of the sword texture it starts with, and
+                    // only on the frames where the sword can hit.
+                    Texture2D swordRead = SwordTexture;
+                    SwordTextureData = null;
+                    SwordAnimation(gameTime);
+                    SwordPosition = HeroPosition;
+                    if (HeroDir == 0) SwordPosition.X += HeroTexture.Width;
+                    if (HeroDir == 1) SwordPosition.X -= SwordTexture.Width;
+                    if (HeroDir == 2) SwordPosition.Y -= SwordTexture.Height;
+                    if (HeroDir == 3) SwordPosition.Y += HeroTexture.Height;
+                    if (HeroDiagonale == 1) SwordPosition.Y += HeroTexture.Height / 2;
+                    if (HeroDiagonale == 2) SwordPosition.Y -= HeroTexture.Height / 2;
+                    if (SwordTextureData != null)
+                    {
+                        Rectangle swordRectangle = new Rectangle((int)SwordPosition.X, (int)SwordPosition.Y, swordRead.Width, swordRead.Height);
+                        for (int i = EnemyWave1Positions.Count - 1; i >= 0; i--)
+                        {
+                            Rectangle enemyRectangle = new Rectangle((int)EnemyWave1Positions[i].X, (int)EnemyWave1Positions[i].Y, EnemyWave1Texture.Width, EnemyWave1Texture.Height);
+                            if (IntersectPixels(swordRectangle, SwordTextureData, enemyRectangle, EnemyTextureData) && --EnemyWave1Energy[i] < 1) KillEnemy(i, gameTime);
+                        }
+                        if (Level == 60 && Bossinvinciblity == 0 && BossEnergy > 0 && swordRectangle.Intersects(new Rectangle((int)BossPosition.X, (int)BossPosition.Y, BossTexture.Width, BossTexture.Height)))
+                        {
+                            BossEnergy--;
+                            bosshurt.Play();
+                            Bossinvinciblity = 30;
+                            if (BossEnergy == 0) bossexplode.Play();
+                        }
+                    }
+                    if (AnimationCounter >= 20) Attack = 0;
+                }
+
+                if (introducewait == 0 && EnemyCount < EnemyMax && random.NextDouble() < EnemySpawnProbability)
+                {
+                    // The enemy comes in from a random edge: 0 right, 1 left, 2 top, 3 bottom.
+                    int edge = random.Next(4);
+                    Vector2 spawn = new Vector2(random.Next(1280), random.Next(720));
+                    if (edge == 0) spawn.X = 1280;
+                    if (edge == 1) spawn.X = -EnemyWave1Texture.Width;
+                    if (edge == 2) spawn.Y = -EnemyWave1Texture.Height;
+                    if (edge == 3) spawn.Y = 720;
+                    EnemyWave1Positions.Add(spawn); EnemyWave1Energy.Add(1); EnemyWave1Dir.Add(edge);
+                    EnemyCount++;
+                }
+                if (++Enemywalkwait >= Enemywalkwaittime)
+                {
+                    Enemywalkwait = 0;
+                    for (int i = 0; i < EnemyWave1Positions.Count; i++)
+                        EnemyWave1Positions[i] += new Vector2(Math.Sign(HeroPosition.X - EnemyWave1Positions[i].X), Math.Sign(HeroPosition.Y - EnemyWave1Positions[i].Y));
+                }
+
+                Rectangle heroRectangle = new Rectangle((int)HeroPosition.X, (int)HeroPosition.Y, HeroTexture.Width, HeroTexture.Height);
+                foreach (Vector2 enemy in EnemyWave1Positions)
+                {
+                    if (invincibilitycounter == 0 && heroRectangle.Intersects(new Rectangle((int)enemy.X, (int)enemy.Y, EnemyWave1Texture.Width, EnemyWave1Texture.Height)))
+                    {
+                        HP--;
+                        hit.Play();
+                        Schadenanimation = 30;
+                        SchadenPosition = new Vector2(HeroPosition.X, HeroPosition.Y - SchadenTexture.Height);
+                        invincibilitycounter = 60;
+                    }
+                }
+                if (invincibilitycounter > 0) invincibilitycounter--;
+                // The hero blinks: 5 frames hidden, 5 shown, until the counter runs out.
+                invincibility = invincibilitycounter / 5 % 2;
+
+                if (poweruptimer < 10) PowerupcounterTexture = Content.Load<Texture2D>("powerupcounterA");
+                else if (poweruptimer < 20) PowerupcounterTexture = Content.Load<Texture2D>("powerupcounterB");
+                else if (poweruptimer < 30) PowerupcounterTexture = Content.Load<Texture2D>("powerupcounterC");
+                else PowerupcounterTexture = Content.Load<Texture2D>("powerupcounterD");
+
+                EnemySystem(gameTime);
+                Countsystem(gameTime);
+                HPsystem(gameTime);
+            }
+
+            oldKeyboardState = keys;
+            base.Update(gameTime);
+        }
+
+        bool Pressed(KeyboardState keys, Keys key)
+        {
+            return keys.IsKeyDown(key) && oldKeyboardState.IsKeyUp(key);
+        }
+
+        /// <summary>
+        /// Removes enemy i from the three parallel lists and leaves a dust splatter in its place.
+        /// Countsystem runs after each kill, so several kills in one frame still carry the digits.
+        /// </summary>
+        void KillEnemy(int i, GameTime gameTime)
+        {
+            DustSplatterPositions.Add(EnemyWave1Positions[i]);
+            DustSplatterCounter.Add(20);
+            HitPosition = EnemyWave1Positions[i];
+            Hitanimation = 10;
+            EnemyWave1Positions.RemoveAt(i); EnemyWave1Energy.RemoveAt(i); EnemyWave1Dir.RemoveAt(i);
+            EnemyDeathcount++;
+            downcounter1--;
+            poweruptimer++;
+            new[] { hurt, hurt2, hurt3 }[random.Next(3)].Play();
+            Countsystem(gameTime);
         }
     }
 }
