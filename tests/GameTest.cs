@@ -28,7 +28,8 @@ namespace GameTests
             FieldInfo sound = typeof(SoundEffect).GetField("_systemState", Members);
             sound.SetValue(null, Enum.ToObject(sound.FieldType, 0));
             SoundEffect.Initialize();
-            game = new Game1();
+            // One Update a call: a fixed step would catch up on a slow frame with extra Updates.
+            game = new Game1 { IsFixedTimeStep = false };
             keys.Clear();
             game.RunOneFrame();
         }
