@@ -414,13 +414,12 @@ namespace _8BitDotRush
                     if (HeroDiagonale == 2) SwordPosition.Y -= HeroTexture.Height / 2;
                     if (SwordTextureData != null)
                     {
-                        Rectangle swordRectangle = new Rectangle((int)SwordPosition.X, (int)SwordPosition.Y, swordRead.Width, swordRead.Height);
+                        Rectangle swordRectangle = Bounds(SwordPosition, swordRead);
                         for (int i = EnemyWave1Positions.Count - 1; i >= 0; i--)
                         {
-                            Rectangle enemyRectangle = new Rectangle((int)EnemyWave1Positions[i].X, (int)EnemyWave1Positions[i].Y, EnemyWave1Texture.Width, EnemyWave1Texture.Height);
-                            if (IntersectPixels(swordRectangle, SwordTextureData, enemyRectangle, EnemyTextureData) && --EnemyWave1Energy[i] < 1) KillEnemy(i, gameTime);
+                            if (IntersectPixels(swordRectangle, SwordTextureData, Bounds(EnemyWave1Positions[i], EnemyWave1Texture), EnemyTextureData) && --EnemyWave1Energy[i] < 1) KillEnemy(i, gameTime);
                         }
-                        if (Level == 60 && Bossinvinciblity == 0 && BossEnergy > 0 && swordRectangle.Intersects(new Rectangle((int)BossPosition.X, (int)BossPosition.Y, BossTexture.Width, BossTexture.Height)))
+                        if (Level == 60 && Bossinvinciblity == 0 && BossEnergy > 0 && swordRectangle.Intersects(Bounds(BossPosition, BossTexture)))
                         {
                             BossEnergy--;
                             bosshurt.Play();
@@ -450,10 +449,10 @@ namespace _8BitDotRush
                         EnemyWave1Positions[i] += new Vector2(Math.Sign(HeroPosition.X - EnemyWave1Positions[i].X), Math.Sign(HeroPosition.Y - EnemyWave1Positions[i].Y));
                 }
 
-                Rectangle heroRectangle = new Rectangle((int)HeroPosition.X, (int)HeroPosition.Y, HeroTexture.Width, HeroTexture.Height);
+                Rectangle heroRectangle = Bounds(HeroPosition, HeroTexture);
                 foreach (Vector2 enemy in EnemyWave1Positions)
                 {
-                    if (invincibilitycounter == 0 && heroRectangle.Intersects(new Rectangle((int)enemy.X, (int)enemy.Y, EnemyWave1Texture.Width, EnemyWave1Texture.Height)))
+                    if (invincibilitycounter == 0 && heroRectangle.Intersects(Bounds(enemy, EnemyWave1Texture)))
                     {
                         HP--;
                         hit.Play();
@@ -478,6 +477,14 @@ namespace _8BitDotRush
 
             oldKeyboardState = keys;
             base.Update(gameTime);
+        }
+
+        /// <summary>
+        /// The screen rectangle of a sprite drawn at position with the size of texture.
+        /// </summary>
+        static Rectangle Bounds(Vector2 position, Texture2D texture)
+        {
+            return new Rectangle((int)position.X, (int)position.Y, texture.Width, texture.Height);
         }
 
         bool Pressed(KeyboardState keys, Keys key)
