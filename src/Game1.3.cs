@@ -347,8 +347,8 @@ namespace _8BitDotRush
         /// </summary>
         public void HPsystem(GameTime gameTime)
         {
-            // Values above 17 are clamped to 16 before the lookup below.
-            if (HP > 17)
+            // Values above 16 are clamped to 16 before the lookup below.
+            if (HP > 16)
             {
                 HP = 16;
                 HPTexture = Content.Load<Texture2D>("HP20");
